@@ -1,0 +1,26 @@
+[System.Serializable]
+public class tk2dSpriteCollectionPlatform
+{
+	public bool Valid
+	{
+		get
+		{
+			// Valid needs a non-empty name and an assigned collection; the cast uses Unity's
+			// overloaded null check, so a destroyed collection also counts as missing.
+			return this.name.Length > 0 && (UnityEngine.Object)this.spriteCollection != (UnityEngine.Object)null;
+		}
+	}
+
+	/// <summary>
+	/// Shallow copy: both entries then reference the same collection asset.
+	/// </summary>
+	public void CopyFrom( tk2dSpriteCollectionPlatform source )
+	{
+		this.name = source.name;
+		this.spriteCollection = source.spriteCollection; 
+	}
+
+	public tk2dSpriteCollection spriteCollection;
+
+	public string name = string.Empty;
+}
