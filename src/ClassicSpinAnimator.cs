@@ -44,6 +44,24 @@ public class ClassicSpinAnimator : MonoBehaviour, ISpinAnimator
         }
     }
 
+    public void startSpinAnimation()
+    {
+        this.f_isAnimatingSpin = true;
+        for (int i = 0; i < this.reelTweens.Length; i++)
+        {
+            // Each column spins a quarter second longer than the one before, so the reels stop in turn.
+            var spin = new GoTween(this.reelSystem.reels[i], 1f + 0.25f * i, new GoTweenConfig().
+                addTweenProperty(new PositionTweenProperty(new Vector3(0, -1000, 0), true, true)));
+            this.reelTweens[i] = new GoTweenChain().append(spin);
+        }
+        // The last column stops last, so its chain ends the spin.
+        this.reelTweens[this.reelTweens.Length - 1].setOnCompleteHandler(chain => this.animationEnd());
+        foreach (var reelTween in this.reelTweens)
+        {
+            reelTween.play();
+        }
+    }
+
     private void animationEnd()
     {
         // Cleared before the reset and callback, so the callback already sees no spin in progress.

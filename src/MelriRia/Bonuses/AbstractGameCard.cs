@@ -62,7 +62,7 @@ namespace MelriRia.Bonuses
         /// The base version never invokes onAnimationEnd; anything waiting on it continues only if
         /// an override calls it.
         /// </summary>
-        public virtual void Display(CardData treasureData, UnityEngine.Sprite sprite, System.Action onAnimationEnd)
+        public virtual void Display(TreasureData treasureData, UnityEngine.Sprite sprite, System.Action onAnimationEnd)
         {
         }
 

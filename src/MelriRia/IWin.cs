@@ -1,0 +1,14 @@
+namespace MelriRia
+{
+    public enum WIN_TYPE
+    {
+        SIDE_EXPERIENCE
+    }
+
+    public interface IWin
+    {
+        WIN_TYPE getWinType();
+
+        long getWinAmount();
+    }
+}

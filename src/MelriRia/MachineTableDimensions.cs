@@ -1,0 +1,7 @@
+namespace MelriRia
+{
+    public class MachineTableDimensions
+    {
+        public int numOfColumns;
+    }
+}
