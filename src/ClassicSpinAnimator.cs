@@ -53,13 +53,10 @@ public class ClassicSpinAnimator : MonoBehaviour, ISpinAnimator
             var spin = new GoTween(this.reelSystem.reels[i], 1f + 0.25f * i, new GoTweenConfig().
                 addTweenProperty(new PositionTweenProperty(new Vector3(0, -1000, 0), true, true)));
             this.reelTweens[i] = new GoTweenChain().append(spin);
+            this.reelTweens[i].play();
         }
         // The last column stops last, so its chain ends the spin.
         this.reelTweens[this.reelTweens.Length - 1].setOnCompleteHandler(chain => this.animationEnd());
-        foreach (var reelTween in this.reelTweens)
-        {
-            reelTween.play();
-        }
     }
 
     private void animationEnd()
