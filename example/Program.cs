@@ -48,8 +48,9 @@ public static class Program
         // Drop-down: the disabled item's click reports nothing.
         tk2dUIDropDownItem first = MakeDropDownItem(0, "First"), second = MakeDropDownItem(1, "Second");
         Console.WriteLine("Drop-down items: " + first.LabelText + ", " + second.LabelText);
-        first.OnItemSelected += item => Console.WriteLine("Selected index " + item.Index);
-        second.OnItemSelected += item => Console.WriteLine("Selected index " + item.Index);
+        Action<tk2dUIDropDownItem> onItemSelected = item => Console.WriteLine("Selected index " + item.Index);
+        first.OnItemSelected += onItemSelected;
+        second.OnItemSelected += onItemSelected;
         first.uiItem.Click();
         second.gameObject.SendMessage("OnDisable");
         Console.WriteLine("Click the disabled second item (nothing selected)");
