@@ -13,7 +13,7 @@ public class Cat : MonoBehaviour
     /// <summary>
     /// While true, taps are ignored; Disable and Display set it, and Enable clears it.
     /// </summary>
-    bool ack = false;
+    bool isDisabled = false;
 
     void Start()
     {
@@ -24,23 +24,23 @@ public class Cat : MonoBehaviour
 
     public void Disable()
     {
-        ack = true;
+        isDisabled = true;
     }
 
     public void Enable()
     {
-        ack = false;
+        isDisabled = false;
     }
 
     public void Display(bool win, int winAmount)
     {
         // Block further taps once a result is shown, whether it is a win or not.
-        ack = true;
+        isDisabled = true;
         if (win) {
             yarn.gameObject.SetActive(false);
             ShowWin(winAmount);
         } else {
-            bool r = catSprite.SetSprite("cat");
+            catSprite.SetSprite("cat");
         }
     }
 
@@ -63,7 +63,7 @@ public class Cat : MonoBehaviour
 
     void HandleOnClick()
     {
-        if (ack == false) {
+        if (isDisabled == false) {
             onCatPress(this);
         }
     }
