@@ -8,16 +8,16 @@ public class tk2dUIDropDownItem : tk2dUIBaseItemControl
     public tk2dUIUpDownHoverButton upDownHoverBtn;
     private int index;
 
-    private System.Action<tk2dUIDropDownItem> sl;
+    private System.Action<tk2dUIDropDownItem> onItemSelected;
     public event System.Action<tk2dUIDropDownItem> OnItemSelected
     {
         add
         {
-            sl += value;
+            onItemSelected += value;
         }
         remove
         {
-            sl -= value;
+            onItemSelected -= value;
         }
     }
 
@@ -65,7 +65,7 @@ public class tk2dUIDropDownItem : tk2dUIBaseItemControl
     private void ItemSelected()
     {
         // With no listeners the click is ignored.
-        if (sl != null)
-            sl(this);
+        if (onItemSelected != null)
+            onItemSelected(this);
     }
 }
