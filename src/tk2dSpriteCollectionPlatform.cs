@@ -5,9 +5,9 @@ public class tk2dSpriteCollectionPlatform
 	{
 		get
 		{
-			// Valid needs a non-empty name and an assigned collection; the cast uses Unity's
+			// Valid needs a non-empty name and an assigned collection; the test uses Unity's
 			// overloaded null check, so a destroyed collection also counts as missing.
-			return this.name.Length > 0 && (UnityEngine.Object)this.spriteCollection != (UnityEngine.Object)null;
+			return this.name.Length > 0 && this.spriteCollection != null;
 		}
 	}
 
