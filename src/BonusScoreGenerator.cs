@@ -16,7 +16,7 @@ public class BonusScoreGenerator
     {
         // Int Random.Range excludes its max. With denominator 25, multipliers run 3..24, giving
         // scores 75..600. A zero denominator throws.
-        return Random.Range((int)Mathf.Ceil((float)MIN_SCORE_MULTIPLYIER / (float)lowestBonusDenomination),
+        return Random.Range((int)Mathf.Ceil((float)MIN_SCORE_MULTIPLYIER / lowestBonusDenomination),
                                 MAX_SCORE_MULTIPLYIER / lowestBonusDenomination) * lowestBonusDenomination;
     }
 }
