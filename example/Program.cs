@@ -1,6 +1,6 @@
 // The start: a short program that plays Unity's part. It makes the GameObjects, adds the
 // components, calls Start, OnEnable, OnDisable and Update by name as the engine does, steps frames,
-// delivers taps, and prints what each of the game's jobs shows.
+// delivers taps, and prints what each of the game's parts shows.
 using System;
 using System.Linq;
 using MelriRia;

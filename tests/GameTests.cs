@@ -8,7 +8,7 @@ using Xunit;
 // Go, AudioListener, the settings singleton and PlayerPrefs are shared, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class GameTests
 {
     [Fact]
     public void BonusScoreIsEachMultipleOfTheDenominatorFrom75To600AndZeroThrows()
